@@ -1,0 +1,491 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Threading;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Security.Authentication;
+using ChilkatOLD = Chilkat;
+using Microsoft.Win32;
+using System.Linq;
+using SF = System.IO.File;
+
+namespace MBOXConverterWizard
+{
+	public partial class MainWindow : Form
+	{
+        /// <summary>
+        /// Validates the account fields, resolves the IMAP host and port for the chosen target, and
+        /// makes sure the destination folder exists before starting the conversion thread. Every
+        /// early exit runs c9720cb7bba6a20208da8bdd2b9b27951 so the UI is not left mid-operation.
+        /// </summary>
+        public void GmailOption()
+		{
+            Aspose.Email.Clients.Imap.ImapClient client = null;
+            string msg;
+            MessageBoxButtons btns;
+            try
+			{
+                if (c4a35379c29e8eb1c172774a1ffbc3dc8.Text.Trim() != "" && ce9f59a69a6cf867def69975069ea7542.Text.Trim() != "")
+                {
+                    string toFolder = cae3bef7595d55e52585a984b8bbebf74.Text;
+                    try
+                    {
+                        c34ac87fd810e1f1fa3d634c27cb13e8b(-1);
+                        string additonalpath = "";
+                        // Targets 14, 25 and 15 use a fixed host on port 993 and a suffix appended
+                        // to the login name; target 26 takes host and port from the user. Any
+                        // other target leaves host, port and suffix unchanged and the suffix
+                        // empty.
+                        if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                        {
+                            additonalpath = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21006);
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21027);
+                            c99f7f39aa40313da666bdb3679339e05 = 993;
+                        }
+                        else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                        {
+                            additonalpath = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21056);
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21077);
+                            c99f7f39aa40313da666bdb3679339e05 = 993;
+                        }
+                        else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                        {
+                            // Host and port are checked here rather than in the outer test because
+                            // only target 26 needs them; the first empty one decides which warning
+                            // is shown.
+                            if (ce279a17c0192c3153a3446ade1ec39d7.Text.Trim() == "" || c4e880ebad99e38ad7231587cac514179.Text.Trim() == "")
+                            {
+                                msg = "";
+                                if (ce279a17c0192c3153a3446ade1ec39d7.Text.Trim() == "")
+                                    msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21116);
+                                else
+                                    msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21173);
+                                btns = MessageBoxButtons.OK;
+                                DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                c9720cb7bba6a20208da8bdd2b9b27951();
+                                return;
+                            }
+                            additonalpath = "";
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = ce279a17c0192c3153a3446ade1ec39d7.Text;
+                            // A port that does not parse leaves the out variable at 0, and the
+                            // connection attempt below then fails into the retry path.
+                            int.TryParse(c4e880ebad99e38ad7231587cac514179.Text, out c99f7f39aa40313da666bdb3679339e05);
+                        }
+                        c23827b40e498dbe50bc7dfd39e4987c5 = c4a35379c29e8eb1c172774a1ffbc3dc8.Text;
+                        c440012e75acf9d40d31149718a529d11 = ce9f59a69a6cf867def69975069ea7542.Text;
+                        string strFrom = c23827b40e498dbe50bc7dfd39e4987c5;
+                        // The suffix is appended only when the login does not already contain it,
+                        // so a full address typed by the user is not doubled. With an empty suffix
+                        // Contains is always true and the login is used as typed.
+                        if (c23827b40e498dbe50bc7dfd39e4987c5.ToLower().Trim().Contains(additonalpath))
+                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, strFrom, c440012e75acf9d40d31149718a529d11);
+                        else
+                        {
+                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, strFrom + additonalpath, c440012e75acf9d40d31149718a529d11);
+                            strFrom += additonalpath;
+                        }
+                        // The first attempt waits 40 seconds; the retry below uses 30.
+                        client.Timeout = 40000;
+                        // The folder lookup serves as the login check: if credentials or host are
+                        // wrong it throws here, before any folder is created.
+                        Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22721));
+                        if (!client.ExistFolder(toFolder))
+                        {
+                            try
+                            {
+                                client.CreateFolder(toFolder);
+                            }
+                            catch
+                            {
+                                toFolder = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22732) + toFolder;
+                                client.CreateFolder(toFolder);
+                                c488b9b962ff5449a5a79890930becc27(toFolder);
+                                c7b43015fc6b21a3941069f38d91a6449 = true;
+                            }
+                        }
+                        client.Dispose();
+                        // The stored login is replaced with the suffixed form only after the
+                        // folder step succeeds, so the retry path still sees the name as the user
+                        // typed it.
+                        c23827b40e498dbe50bc7dfd39e4987c5 = strFrom;
+                    }
+                    catch
+                    {
+                        // The retry connects with the login exactly as typed, without the suffix,
+                        // for accounts whose login already has a different form. If the
+                        // constructor on the first attempt threw, client is null, Dispose throws,
+                        // and control goes straight to the warning below.
+                        try
+                        {
+                            client.Dispose();
+                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, c23827b40e498dbe50bc7dfd39e4987c5, c440012e75acf9d40d31149718a529d11);
+                            client.Timeout = 30000;
+                            Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22721));
+                            if (!client.ExistFolder(toFolder))
+                            {
+                                try
+                                {
+                                    client.CreateFolder(toFolder);
+                                }
+                                catch
+                                {
+                                    toFolder = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22732) + toFolder;
+                                    client.CreateFolder(toFolder);
+                                    c488b9b962ff5449a5a79890930becc27(toFolder);
+                                    c7b43015fc6b21a3941069f38d91a6449 = true;
+                                }
+                            }
+                            client.Dispose();
+                        }
+                        catch
+                        {
+                            // Both attempts failed; the message and any page opened depend on the
+                            // target. Target 26 shows only the warning. Other targets show nothing
+                            // before the UI reset.
+                            btns = MessageBoxButtons.OK;
+                            if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                            {
+                                MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21238), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                Process.Start(new ProcessStartInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21678)));
+                            }
+                            else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                            {
+                                MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21814), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                Process p = Process.Start(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22320));
+                            }
+                            else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                            {
+                                DialogResult result = MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22435), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                            }
+                            c9720cb7bba6a20208da8bdd2b9b27951();
+                            return;
+                        }
+                    }
+                    // Reached only after one attempt found or created the folder; both failure
+                    // paths return before this line.
+                    StartConversionThread();
+                }
+                else
+                {
+                    // Either the login or the password is blank. For a target outside 14, 15, 25
+                    // and 26 the message stays empty.
+                    msg = "";
+                    if (ce169df2484c3de3009d17bb9eedcb2ae == 14)
+                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20480);
+                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20575);
+                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20674);
+                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20769);
+                    btns = MessageBoxButtons.OK;
+                    DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                    c9720cb7bba6a20208da8bdd2b9b27951();
+                }
+            }
+            catch (Exception ex)
+            {
+                msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20095);
+                btns = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                c9720cb7bba6a20208da8bdd2b9b27951();
+            }
+
+        }
+
+        /// <summary>
+        /// Same body as StartConversionThread; both start the same worker method. If called from a
+        /// non-UI thread, the call is marshalled back to the UI thread through Invoke.
+        /// </summary>
+        private void StartWorkerThread()
+        {
+            try
+            {
+                if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
+                {
+                    c6c848825a3cf04c5feef6e966d2ccfa6.Enabled = true;
+                    // The null check below is always true after new; the controls are disabled
+                    // before Start so the user cannot change account fields while the worker reads
+                    // them.
+                    c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
+                    if (c865f424536e7be813564de67e7723c43 != null)
+                    {
+                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2857);
+                        cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
+                        c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
+                        ce9f59a69a6cf867def69975069ea7542.Enabled = false;
+                        ce279a17c0192c3153a3446ade1ec39d7.Enabled = false;
+                        c4e880ebad99e38ad7231587cac514179.Enabled = false;
+                    }
+                    c865f424536e7be813564de67e7723c43.Start();
+                }
+                else
+                {
+                    MainWindow.cc234f154dde8d537c88b3b2fcacea127 callback = new MainWindow.cc234f154dde8d537c88b3b2fcacea127(StartWorkerThread);
+                    this.Invoke(callback, new object[0]);
+                }
+            }
+            catch
+            {
+                c9720cb7bba6a20208da8bdd2b9b27951();
+            }
+        }
+
+        /// <summary>
+        /// Must run on the UI thread because it enables and disables controls. GmailOption is
+        /// called from DoWork, so it arrives here on a worker thread and goes through the Invoke
+        /// branch.
+        /// </summary>
+        private void StartConversionThread()
+        {
+            try
+            {
+                if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
+                {
+                    c6c848825a3cf04c5feef6e966d2ccfa6.Enabled = true;
+                    c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
+                    if (c865f424536e7be813564de67e7723c43 != null)
+                    {
+                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2857);
+                        cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
+                        c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
+                        ce9f59a69a6cf867def69975069ea7542.Enabled = false;
+                        ce279a17c0192c3153a3446ade1ec39d7.Enabled = false;
+                        c4e880ebad99e38ad7231587cac514179.Enabled = false;
+                    }
+                    c865f424536e7be813564de67e7723c43.Start();
+                }
+                else
+                {
+                    MainWindow.c341299fa06c0e3cf2247d26b4cac9765 callback = new MainWindow.c341299fa06c0e3cf2247d26b4cac9765(StartConversionThread);
+                    // Invoke blocks until the UI thread has started the conversion thread, so
+                    // GmailOption returns only after that.
+                    object result = this.Invoke(callback, new object[0]);
+                }
+            }
+            catch
+            {
+                c9720cb7bba6a20208da8bdd2b9b27951();
+            }
+        }
+
+        /// <summary>
+        /// Sends the job to the upload routine for the target. The checkbox chooses between the
+        /// preset handling in GmailOption and IMAPOption. Exceptions are discarded, so each option
+        /// must report its own errors and reset the UI itself.
+        /// </summary>
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 15 ||
+                    ce169df2484c3de3009d17bb9eedcb2ae == 25 || ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                {
+                    if (!ca149301c31e8a673c9cbcc48c2184829.Checked)
+                        GmailOption();
+                    else
+                        IMAPOption();
+                }
+                else if (ce169df2484c3de3009d17bb9eedcb2ae == 16 || ce169df2484c3de3009d17bb9eedcb2ae == 23)
+                {
+                    Office365Option();
+                }
+                else if (ce169df2484c3de3009d17bb9eedcb2ae == 24)
+                {
+                    ExchangeServerOption();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Target 0 and target 18 choose a single output file; every other target chooses a folder.
+        /// </summary>
+        private void btnBrowseFile_Click(object sender, EventArgs e)
+        {
+            string strTime;
+            string path;
+            string fileName;
+            if (ce169df2484c3de3009d17bb9eedcb2ae != 0 && ce169df2484c3de3009d17bb9eedcb2ae != 18)
+            {
+                if (c0a9700eb49690cf36d52fd717c3f7e77.ShowDialog() == DialogResult.OK)
+                {
+                    strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
+                    path = c0a9700eb49690cf36d52fd717c3f7e77.SelectedPath;
+                    // A timestamped subfolder is appended so each run writes to a new directory
+                    // instead of mixing with earlier output.
+                    path += string.Concat(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(16332), strTime);
+                    // Target 21 uses the selected folder itself, with no timestamped subfolder,
+                    // and records it in c2f6bc42f133542b8bcbd08304b63c2f0.
+                    if (ce169df2484c3de3009d17bb9eedcb2ae != 21)
+                    {
+                        DirectoryInfo dir = Directory.CreateDirectory(path);
+                        cae3bef7595d55e52585a984b8bbebf74.Text = path;
+                        cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3001);
+                    }
+                    else
+                    {
+                        path = c0a9700eb49690cf36d52fd717c3f7e77.SelectedPath;
+                        cae3bef7595d55e52585a984b8bbebf74.Text = path;
+                        c2f6bc42f133542b8bcbd08304b63c2f0 = path;
+                    }
+                }
+            }
+            else if (ce169df2484c3de3009d17bb9eedcb2ae == 0)
+            {
+                strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
+                fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+                c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+                if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
+                {
+                    cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
+                    cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+                    // The default name is restored after the dialog so that opening it again
+                    // offers a fresh name, not the previous choice.
+                    c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+                }
+            }
+            else if (ce169df2484c3de3009d17bb9eedcb2ae == 18)
+            {
+                // Target 18 uses its own timestamp format and file filter. The filter is left set
+                // on the shared dialog afterwards, so a later target-0 browse reuses it.
+                strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15809));
+                fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+                c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+                c2d792b797fc5d40b67e31795f6dd7231.Filter = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15842);
+                if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
+                {
+                    cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
+                    cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+                }
+            }
+        }
+
+		/// <summary>
+		/// Resets the form to target 0, with an output path on the desktop, and rebuilds the target
+		/// list. Any exception is swallowed and the method always returns true.
+		/// </summary>
+		private bool SelectMailbox()
+		{
+            string strTime;
+            string fileName;
+            try
+			{
+				c9350ec008c102344b3fcb668b5b3bd5f = 0;
+				cc496d1868bffb59fa3083dab21cc879d.SelectedIndex = 0;
+				ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+				ce169df2484c3de3009d17bb9eedcb2ae = 0;
+				c3169bb2cc2188e3af6dcf4738f3596a6.SelectedIndex = 0;
+				c9350ec008c102344b3fcb668b5b3bd5f = 0;
+				c3faba7d23c2c0f96520a78f5fc5b908c.SelectedIndex = 0;
+                cc496d1868bffb59fa3083dab21cc879d.Enabled = false;
+                this.c1f5886fb5cf2093de7e07c5eeb16eeed.Visible = false;
+                this.c3169bb2cc2188e3af6dcf4738f3596a6.Visible = false;
+                this.c1f5886fb5cf2093de7e07c5eeb16eeed.Enabled = false;
+                this.c3169bb2cc2188e3af6dcf4738f3596a6.Enabled = false;
+				cae3bef7595d55e52585a984b8bbebf74.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				c2d792b797fc5d40b67e31795f6dd7231.InitialDirectory = cae3bef7595d55e52585a984b8bbebf74.Text;
+				cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+
+				strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
+				fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+				c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+				// The default output path is desktop plus a timestamped name. The same text is
+				// appended again in the catch blocks below only if selecting index 0 throws.
+				cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
+				ce955d3233f25a29a750264eb27f6c93f.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(8389);
+                ce955d3233f25a29a750264eb27f6c93f.Visible = false;
+				// When this box is checked, only three targets are listed; otherwise the full list
+				// of 25 entries is built.
+				if (cfcf691b5adf024a7c8626cb338975592.Checked)
+				{
+					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
+					int num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10096)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22745)));
+					num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22756)));
+                    try
+                    {
+                        ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+                    }
+                    catch (Exception ex)
+                    {
+                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
+                    }
+				}
+				else
+				{
+					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
+					int index = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10096)));
+					int index2 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10103)));
+					int index3 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10110)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10117)));
+					int index4 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10126)));
+					int index5 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10133)));
+					int index6 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10142)));
+					int index7 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10151)));
+					int index8 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10158)));
+					int index9 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10165)));
+					int index10 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10172)));
+					int index11 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10179)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22745)));
+					int index12 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10225)));
+					int index13 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10232)));
+					int index14 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10243)));
+					int index15 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10254)));
+					int index16 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10277)));
+					int index17 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10284)));
+					int index18 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10307)));
+					int index19 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10320)));
+					int index20 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10335)));
+					int index21 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10358)));
+                    int index22 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10417)));
+                    int index23 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10438)));
+                    int index24 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10469)));
+                    int index25 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10484)))
+                    ;
+                    try
+                    {
+                        ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+                    }
+                    catch (Exception exz)
+                    {
+                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
+                    }
+                    // The removals depend on the order of the Add calls above, because RemoveAt
+                    // shifts later items down. Four removals at 23 drop entries 23 to 26. Ten
+                    // removals at 17 drop entries 17 to 26. Inserting or reordering items above
+                    // shifts which targets disappear.
+                    if (c8e4cb9a53b32b7e174d48678894c94e8 && !cc1acfed1ec434ce73997c17dffafac35)
+                    {
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
+                    }
+                    else if (!c8e4cb9a53b32b7e174d48678894c94e8)
+                    {
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+            }
+            return true;
+		}
+    }
+}
