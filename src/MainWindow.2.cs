@@ -145,7 +145,7 @@ namespace MBOXConverterWizard
                         text = text.Replace(StringTable.Get(3686), StringTable.Get(22766));
                     }
                 }
-                else if (text.IndexOf(StringTable.Get(27878), 0) > 0)
+                else if (text.IndexOf(StringTable.Get(27878), 0) >= 0)
                 {
 
                     // Many replacements in this branch reuse the replacement entries of the first

@@ -144,6 +144,8 @@ namespace MBOXConverterWizard
                             // Both attempts failed; the message and any page opened depend on the
                             // target. Target 26 shows only the warning. Other targets show nothing
                             // before the UI reset.
+                            if (client != null)
+                                client.Dispose();
                             btns = MessageBoxButtons.OK;
                             if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
                             {
