@@ -170,7 +170,7 @@ namespace MBOXConverterWizard
             {
                 int target = ce169df2484c3de3009d17bb9eedcb2ae;
                 string output = cae3bef7595d55e52585a984b8bbebf74.Text;
-                bool toFolder = cb798f69475db0a23265d2e26409c56b4 == A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3001);
+                bool toFolder = cb798f69475db0a23265d2e26409c56b4 == StringTable.Get(3001);
                 if (IsUploadTarget(target))
                     client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, c23827b40e498dbe50bc7dfd39e4987c5, c440012e75acf9d40d31149718a529d11);
                 else if (target != 21 && !toFolder)

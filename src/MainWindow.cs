@@ -40,14 +40,14 @@ namespace MBOXConverterWizard
                         // empty.
                         if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
                         {
-                            additonalpath = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21006);
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21027);
+                            additonalpath = StringTable.Get(21006);
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = StringTable.Get(21027);
                             c99f7f39aa40313da666bdb3679339e05 = 993;
                         }
                         else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
                         {
-                            additonalpath = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21056);
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21077);
+                            additonalpath = StringTable.Get(21056);
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = StringTable.Get(21077);
                             c99f7f39aa40313da666bdb3679339e05 = 993;
                         }
                         else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
@@ -59,9 +59,9 @@ namespace MBOXConverterWizard
                             {
                                 msg = "";
                                 if (ce279a17c0192c3153a3446ade1ec39d7.Text.Trim() == "")
-                                    msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21116);
+                                    msg = StringTable.Get(21116);
                                 else
-                                    msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21173);
+                                    msg = StringTable.Get(21173);
                                 btns = MessageBoxButtons.OK;
                                 DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
                                 c9720cb7bba6a20208da8bdd2b9b27951();
@@ -90,7 +90,7 @@ namespace MBOXConverterWizard
                         client.Timeout = 40000;
                         // The folder lookup serves as the login check: if credentials or host are
                         // wrong it throws here, before any folder is created.
-                        Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22721));
+                        Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(StringTable.Get(22721));
                         if (!client.ExistFolder(toFolder))
                         {
                             try
@@ -99,7 +99,7 @@ namespace MBOXConverterWizard
                             }
                             catch
                             {
-                                toFolder = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22732) + toFolder;
+                                toFolder = StringTable.Get(22732) + toFolder;
                                 client.CreateFolder(toFolder);
                                 c488b9b962ff5449a5a79890930becc27(toFolder);
                                 c7b43015fc6b21a3941069f38d91a6449 = true;
@@ -122,7 +122,7 @@ namespace MBOXConverterWizard
                             client.Dispose();
                             client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, c23827b40e498dbe50bc7dfd39e4987c5, c440012e75acf9d40d31149718a529d11);
                             client.Timeout = 30000;
-                            Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22721));
+                            Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(StringTable.Get(22721));
                             if (!client.ExistFolder(toFolder))
                             {
                                 try
@@ -131,7 +131,7 @@ namespace MBOXConverterWizard
                                 }
                                 catch
                                 {
-                                    toFolder = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22732) + toFolder;
+                                    toFolder = StringTable.Get(22732) + toFolder;
                                     client.CreateFolder(toFolder);
                                     c488b9b962ff5449a5a79890930becc27(toFolder);
                                     c7b43015fc6b21a3941069f38d91a6449 = true;
@@ -149,17 +149,17 @@ namespace MBOXConverterWizard
                             btns = MessageBoxButtons.OK;
                             if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
                             {
-                                MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21238), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
-                                Process.Start(new ProcessStartInfo(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21678)));
+                                MessageBox.Show(StringTable.Get(21238), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                Process.Start(new ProcessStartInfo(StringTable.Get(21678)));
                             }
                             else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
                             {
-                                MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(21814), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
-                                Process p = Process.Start(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22320));
+                                MessageBox.Show(StringTable.Get(21814), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                Process p = Process.Start(StringTable.Get(22320));
                             }
                             else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
                             {
-                                DialogResult result = MessageBox.Show(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22435), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                DialogResult result = MessageBox.Show(StringTable.Get(22435), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
                             }
                             c9720cb7bba6a20208da8bdd2b9b27951();
                             return;
@@ -175,13 +175,13 @@ namespace MBOXConverterWizard
                     // and 26 the message stays empty.
                     msg = "";
                     if (ce169df2484c3de3009d17bb9eedcb2ae == 14)
-                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20480);
+                        msg = StringTable.Get(20480);
                     else if (ce169df2484c3de3009d17bb9eedcb2ae == 25)
-                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20575);
+                        msg = StringTable.Get(20575);
                     else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
-                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20674);
+                        msg = StringTable.Get(20674);
                     else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
-                        msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20769);
+                        msg = StringTable.Get(20769);
                     btns = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
                     c9720cb7bba6a20208da8bdd2b9b27951();
@@ -189,7 +189,7 @@ namespace MBOXConverterWizard
             }
             catch (Exception ex)
             {
-                msg = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(20095);
+                msg = StringTable.Get(20095);
                 btns = MessageBoxButtons.OK;
                 DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
                 c9720cb7bba6a20208da8bdd2b9b27951();
@@ -214,7 +214,7 @@ namespace MBOXConverterWizard
                     c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
                     if (c865f424536e7be813564de67e7723c43 != null)
                     {
-                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2857);
+                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = StringTable.Get(2857);
                         cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
                         c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
                         ce9f59a69a6cf867def69975069ea7542.Enabled = false;
@@ -250,7 +250,7 @@ namespace MBOXConverterWizard
                     c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
                     if (c865f424536e7be813564de67e7723c43 != null)
                     {
-                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2857);
+                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = StringTable.Get(2857);
                         cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
                         c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
                         ce9f59a69a6cf867def69975069ea7542.Enabled = false;
@@ -316,18 +316,18 @@ namespace MBOXConverterWizard
             {
                 if (c0a9700eb49690cf36d52fd717c3f7e77.ShowDialog() == DialogResult.OK)
                 {
-                    strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
+                    strTime = DateTime.Now.ToString(StringTable.Get(2968));
                     path = c0a9700eb49690cf36d52fd717c3f7e77.SelectedPath;
                     // A timestamped subfolder is appended so each run writes to a new directory
                     // instead of mixing with earlier output.
-                    path += string.Concat(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(16332), strTime);
+                    path += string.Concat(StringTable.Get(16332), strTime);
                     // Target 21 uses the selected folder itself, with no timestamped subfolder,
                     // and records it in c2f6bc42f133542b8bcbd08304b63c2f0.
                     if (ce169df2484c3de3009d17bb9eedcb2ae != 21)
                     {
                         DirectoryInfo dir = Directory.CreateDirectory(path);
                         cae3bef7595d55e52585a984b8bbebf74.Text = path;
-                        cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3001);
+                        cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3001);
                     }
                     else
                     {
@@ -339,13 +339,13 @@ namespace MBOXConverterWizard
             }
             else if (ce169df2484c3de3009d17bb9eedcb2ae == 0)
             {
-                strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
-                fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+                strTime = DateTime.Now.ToString(StringTable.Get(2968));
+                fileName = StringTable.Get(15242) + strTime;
                 c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
                 if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
                 {
                     cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
-                    cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+                    cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
                     // The default name is restored after the dialog so that opening it again
                     // offers a fresh name, not the previous choice.
                     c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
@@ -355,14 +355,14 @@ namespace MBOXConverterWizard
             {
                 // Target 18 uses its own timestamp format and file filter. The filter is left set
                 // on the shared dialog afterwards, so a later target-0 browse reuses it.
-                strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15809));
-                fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+                strTime = DateTime.Now.ToString(StringTable.Get(15809));
+                fileName = StringTable.Get(15242) + strTime;
                 c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
-                c2d792b797fc5d40b67e31795f6dd7231.Filter = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15842);
+                c2d792b797fc5d40b67e31795f6dd7231.Filter = StringTable.Get(15842);
                 if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
                 {
                     cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
-                    cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+                    cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
                 }
             }
         }
@@ -391,63 +391,63 @@ namespace MBOXConverterWizard
                 this.c3169bb2cc2188e3af6dcf4738f3596a6.Enabled = false;
 				cae3bef7595d55e52585a984b8bbebf74.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				c2d792b797fc5d40b67e31795f6dd7231.InitialDirectory = cae3bef7595d55e52585a984b8bbebf74.Text;
-				cb798f69475db0a23265d2e26409c56b4 = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3094);
+				cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
 
-				strTime = DateTime.Now.ToString(A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(2968));
-				fileName = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15242) + strTime;
+				strTime = DateTime.Now.ToString(StringTable.Get(2968));
+				fileName = StringTable.Get(15242) + strTime;
 				c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
 				// The default output path is desktop plus a timestamped name. The same text is
 				// appended again in the catch blocks below only if selecting index 0 throws.
-				cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
-				ce955d3233f25a29a750264eb27f6c93f.Text = A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(8389);
+				cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
+				ce955d3233f25a29a750264eb27f6c93f.Text = StringTable.Get(8389);
                 ce955d3233f25a29a750264eb27f6c93f.Visible = false;
 				// When this box is checked, only three targets are listed; otherwise the full list
 				// of 25 entries is built.
 				if (cfcf691b5adf024a7c8626cb338975592.Checked)
 				{
 					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
-					int num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10096)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22745)));
-					num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22756)));
+					int num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10096)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22745)));
+					num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22756)));
                     try
                     {
                         ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
                     }
                     catch (Exception ex)
                     {
-                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
+                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
                     }
 				}
 				else
 				{
 					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
-					int index = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10096)));
-					int index2 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10103)));
-					int index3 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10110)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10117)));
-					int index4 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10126)));
-					int index5 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10133)));
-					int index6 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10142)));
-					int index7 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10151)));
-					int index8 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10158)));
-					int index9 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10165)));
-					int index10 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10172)));
-					int index11 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10179)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(22745)));
-					int index12 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10225)));
-					int index13 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10232)));
-					int index14 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10243)));
-					int index15 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10254)));
-					int index16 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10277)));
-					int index17 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10284)));
-					int index18 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10307)));
-					int index19 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10320)));
-					int index20 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10335)));
-					int index21 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10358)));
-                    int index22 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10417)));
-                    int index23 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10438)));
-                    int index24 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10469)));
-                    int index25 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(10484)))
+					int index = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10096)));
+					int index2 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10103)));
+					int index3 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10110)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10117)));
+					int index4 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10126)));
+					int index5 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10133)));
+					int index6 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10142)));
+					int index7 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10151)));
+					int index8 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10158)));
+					int index9 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10165)));
+					int index10 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10172)));
+					int index11 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10179)));
+					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22745)));
+					int index12 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10225)));
+					int index13 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10232)));
+					int index14 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10243)));
+					int index15 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10254)));
+					int index16 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10277)));
+					int index17 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10284)));
+					int index18 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10307)));
+					int index19 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10320)));
+					int index20 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10335)));
+					int index21 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10358)));
+                    int index22 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10417)));
+                    int index23 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10438)));
+                    int index24 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10469)));
+                    int index25 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10484)))
                     ;
                     try
                     {
@@ -455,7 +455,7 @@ namespace MBOXConverterWizard
                     }
                     catch (Exception exz)
                     {
-                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(3039) + fileName + A.c444da11d78eaad4c608b0d56e0652a03.c9c4f9ed8e0d068349aa568c938523bab(15233);
+                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
                     }
                     // The removals depend on the order of the Add calls above, because RemoveAt
                     // shifts later items down. Four removals at 23 drop entries 23 to 26. Ten
