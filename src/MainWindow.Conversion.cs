@@ -58,9 +58,9 @@ namespace MBOXConverterWizard
             }
         }
 
-        private void ceedebcf577d6084ecdd544dbba2fe2cd_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbTarget_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ce169df2484c3de3009d17bb9eedcb2ae = ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex;
+            ce169df2484c3de3009d17bb9eedcb2ae = cmbTarget.SelectedIndex;
         }
 
         private void cfcf691b5adf024a7c8626cb338975592_CheckedChanged(object sender, EventArgs e)
@@ -72,7 +72,7 @@ namespace MBOXConverterWizard
         /// Convert, or Stop while the conversion thread runs. Uploads go through the background
         /// worker, every other target straight to the conversion thread.
         /// </summary>
-        private void c6c848825a3cf04c5feef6e966d2ccfa6_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
             if (c865f424536e7be813564de67e7723c43 != null && c865f424536e7be813564de67e7723c43.IsAlive)
             {
@@ -91,15 +91,15 @@ namespace MBOXConverterWizard
         /// </summary>
         private void c9720cb7bba6a20208da8bdd2b9b27951()
         {
-            if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
+            if (!lblStatus.InvokeRequired)
             {
-                c6c848825a3cf04c5feef6e966d2ccfa6.Text = ConvertText;
-                c6c848825a3cf04c5feef6e966d2ccfa6.Enabled = true;
-                cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = true;
-                c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = true;
-                ce9f59a69a6cf867def69975069ea7542.Enabled = true;
-                ce279a17c0192c3153a3446ade1ec39d7.Enabled = true;
-                c4e880ebad99e38ad7231587cac514179.Enabled = true;
+                btnConvert.Text = ConvertText;
+                btnConvert.Enabled = true;
+                btnBrowse.Enabled = true;
+                txtLogin.Enabled = true;
+                txtPassword.Enabled = true;
+                txtHost.Enabled = true;
+                txtPort.Enabled = true;
             }
             else
                 this.Invoke(new MainWindow.cc234f154dde8d537c88b3b2fcacea127(c9720cb7bba6a20208da8bdd2b9b27951), new object[0]);
@@ -110,8 +110,8 @@ namespace MBOXConverterWizard
         /// </summary>
         private void c34ac87fd810e1f1fa3d634c27cb13e8b(int n)
         {
-            if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
-                cd0406252759b9ee2303807d6469d2c77.Text = n == -1 ? "" : n.ToString();
+            if (!lblStatus.InvokeRequired)
+                lblStatus.Text = n == -1 ? "" : n.ToString();
             else
                 this.Invoke(new MainWindow.cc234f154dde8d537c88b3b2fcacea127(() => c34ac87fd810e1f1fa3d634c27cb13e8b(n)), new object[0]);
         }
@@ -122,8 +122,8 @@ namespace MBOXConverterWizard
         /// </summary>
         private void c488b9b962ff5449a5a79890930becc27(string folder)
         {
-            if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
-                cae3bef7595d55e52585a984b8bbebf74.Text = folder;
+            if (!lblStatus.InvokeRequired)
+                txtOutput.Text = folder;
             else
                 this.Invoke(new MainWindow.cc234f154dde8d537c88b3b2fcacea127(() => c488b9b962ff5449a5a79890930becc27(folder)), new object[0]);
         }
@@ -169,7 +169,7 @@ namespace MBOXConverterWizard
             try
             {
                 int target = ce169df2484c3de3009d17bb9eedcb2ae;
-                string output = cae3bef7595d55e52585a984b8bbebf74.Text;
+                string output = txtOutput.Text;
                 bool toFolder = cb798f69475db0a23265d2e26409c56b4 == StringTable.Get(3001);
                 if (IsUploadTarget(target))
                     client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, c23827b40e498dbe50bc7dfd39e4987c5, c440012e75acf9d40d31149718a529d11);

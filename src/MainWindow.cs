@@ -27,9 +27,9 @@ namespace MBOXConverterWizard
             MessageBoxButtons btns;
             try
 			{
-                if (c4a35379c29e8eb1c172774a1ffbc3dc8.Text.Trim() != "" && ce9f59a69a6cf867def69975069ea7542.Text.Trim() != "")
+                if (txtLogin.Text.Trim() != "" && txtPassword.Text.Trim() != "")
                 {
-                    string toFolder = cae3bef7595d55e52585a984b8bbebf74.Text;
+                    string toFolder = txtOutput.Text;
                     try
                     {
                         c34ac87fd810e1f1fa3d634c27cb13e8b(-1);
@@ -55,10 +55,10 @@ namespace MBOXConverterWizard
                             // Host and port are checked here rather than in the outer test because
                             // only target 26 needs them; the first empty one decides which warning
                             // is shown.
-                            if (ce279a17c0192c3153a3446ade1ec39d7.Text.Trim() == "" || c4e880ebad99e38ad7231587cac514179.Text.Trim() == "")
+                            if (txtHost.Text.Trim() == "" || txtPort.Text.Trim() == "")
                             {
                                 msg = "";
-                                if (ce279a17c0192c3153a3446ade1ec39d7.Text.Trim() == "")
+                                if (txtHost.Text.Trim() == "")
                                     msg = StringTable.Get(21116);
                                 else
                                     msg = StringTable.Get(21173);
@@ -68,13 +68,13 @@ namespace MBOXConverterWizard
                                 return;
                             }
                             additonalpath = "";
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = ce279a17c0192c3153a3446ade1ec39d7.Text;
+                            cd0e7272ee1819e2aa7f0f35c0daecb8b = txtHost.Text;
                             // A port that does not parse leaves the out variable at 0, and the
                             // connection attempt below then fails into the retry path.
-                            int.TryParse(c4e880ebad99e38ad7231587cac514179.Text, out c99f7f39aa40313da666bdb3679339e05);
+                            int.TryParse(txtPort.Text, out c99f7f39aa40313da666bdb3679339e05);
                         }
-                        c23827b40e498dbe50bc7dfd39e4987c5 = c4a35379c29e8eb1c172774a1ffbc3dc8.Text;
-                        c440012e75acf9d40d31149718a529d11 = ce9f59a69a6cf867def69975069ea7542.Text;
+                        c23827b40e498dbe50bc7dfd39e4987c5 = txtLogin.Text;
+                        c440012e75acf9d40d31149718a529d11 = txtPassword.Text;
                         string strFrom = c23827b40e498dbe50bc7dfd39e4987c5;
                         // The suffix is appended only when the login does not already contain it,
                         // so a full address typed by the user is not doubled. With an empty suffix
@@ -205,21 +205,21 @@ namespace MBOXConverterWizard
         {
             try
             {
-                if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
+                if (!lblStatus.InvokeRequired)
                 {
-                    c6c848825a3cf04c5feef6e966d2ccfa6.Enabled = true;
+                    btnConvert.Enabled = true;
                     // The null check below is always true after new; the controls are disabled
                     // before Start so the user cannot change account fields while the worker reads
                     // them.
                     c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
                     if (c865f424536e7be813564de67e7723c43 != null)
                     {
-                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = StringTable.Get(2857);
-                        cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
-                        c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
-                        ce9f59a69a6cf867def69975069ea7542.Enabled = false;
-                        ce279a17c0192c3153a3446ade1ec39d7.Enabled = false;
-                        c4e880ebad99e38ad7231587cac514179.Enabled = false;
+                        btnConvert.Text = StringTable.Get(2857);
+                        btnBrowse.Enabled = false;
+                        txtLogin.Enabled = false;
+                        txtPassword.Enabled = false;
+                        txtHost.Enabled = false;
+                        txtPort.Enabled = false;
                     }
                     c865f424536e7be813564de67e7723c43.Start();
                 }
@@ -244,18 +244,18 @@ namespace MBOXConverterWizard
         {
             try
             {
-                if (!cd0406252759b9ee2303807d6469d2c77.InvokeRequired)
+                if (!lblStatus.InvokeRequired)
                 {
-                    c6c848825a3cf04c5feef6e966d2ccfa6.Enabled = true;
+                    btnConvert.Enabled = true;
                     c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
                     if (c865f424536e7be813564de67e7723c43 != null)
                     {
-                        c6c848825a3cf04c5feef6e966d2ccfa6.Text = StringTable.Get(2857);
-                        cc6a6cb4abfec43a65f8a2deba3c84c0e.Enabled = false;
-                        c4a35379c29e8eb1c172774a1ffbc3dc8.Enabled = false;
-                        ce9f59a69a6cf867def69975069ea7542.Enabled = false;
-                        ce279a17c0192c3153a3446ade1ec39d7.Enabled = false;
-                        c4e880ebad99e38ad7231587cac514179.Enabled = false;
+                        btnConvert.Text = StringTable.Get(2857);
+                        btnBrowse.Enabled = false;
+                        txtLogin.Enabled = false;
+                        txtPassword.Enabled = false;
+                        txtHost.Enabled = false;
+                        txtPort.Enabled = false;
                     }
                     c865f424536e7be813564de67e7723c43.Start();
                 }
@@ -285,7 +285,7 @@ namespace MBOXConverterWizard
                 if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 15 ||
                     ce169df2484c3de3009d17bb9eedcb2ae == 25 || ce169df2484c3de3009d17bb9eedcb2ae == 26)
                 {
-                    if (!ca149301c31e8a673c9cbcc48c2184829.Checked)
+                    if (!chkOwnImapSettings.Checked)
                         GmailOption();
                     else
                         IMAPOption();
@@ -314,10 +314,10 @@ namespace MBOXConverterWizard
             string fileName;
             if (ce169df2484c3de3009d17bb9eedcb2ae != 0 && ce169df2484c3de3009d17bb9eedcb2ae != 18)
             {
-                if (c0a9700eb49690cf36d52fd717c3f7e77.ShowDialog() == DialogResult.OK)
+                if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
                     strTime = DateTime.Now.ToString(StringTable.Get(2968));
-                    path = c0a9700eb49690cf36d52fd717c3f7e77.SelectedPath;
+                    path = folderBrowserDialog.SelectedPath;
                     // A timestamped subfolder is appended so each run writes to a new directory
                     // instead of mixing with earlier output.
                     path += string.Concat(StringTable.Get(16332), strTime);
@@ -326,13 +326,13 @@ namespace MBOXConverterWizard
                     if (ce169df2484c3de3009d17bb9eedcb2ae != 21)
                     {
                         DirectoryInfo dir = Directory.CreateDirectory(path);
-                        cae3bef7595d55e52585a984b8bbebf74.Text = path;
+                        txtOutput.Text = path;
                         cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3001);
                     }
                     else
                     {
-                        path = c0a9700eb49690cf36d52fd717c3f7e77.SelectedPath;
-                        cae3bef7595d55e52585a984b8bbebf74.Text = path;
+                        path = folderBrowserDialog.SelectedPath;
+                        txtOutput.Text = path;
                         c2f6bc42f133542b8bcbd08304b63c2f0 = path;
                     }
                 }
@@ -341,14 +341,14 @@ namespace MBOXConverterWizard
             {
                 strTime = DateTime.Now.ToString(StringTable.Get(2968));
                 fileName = StringTable.Get(15242) + strTime;
-                c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
-                if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
+                saveFileDialog.FileName = fileName;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
+                    txtOutput.Text = saveFileDialog.FileName;
                     cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
                     // The default name is restored after the dialog so that opening it again
                     // offers a fresh name, not the previous choice.
-                    c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+                    saveFileDialog.FileName = fileName;
                 }
             }
             else if (ce169df2484c3de3009d17bb9eedcb2ae == 18)
@@ -357,11 +357,11 @@ namespace MBOXConverterWizard
                 // on the shared dialog afterwards, so a later target-0 browse reuses it.
                 strTime = DateTime.Now.ToString(StringTable.Get(15809));
                 fileName = StringTable.Get(15242) + strTime;
-                c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
-                c2d792b797fc5d40b67e31795f6dd7231.Filter = StringTable.Get(15842);
-                if (c2d792b797fc5d40b67e31795f6dd7231.ShowDialog() == DialogResult.OK)
+                saveFileDialog.FileName = fileName;
+                saveFileDialog.Filter = StringTable.Get(15842);
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    cae3bef7595d55e52585a984b8bbebf74.Text = c2d792b797fc5d40b67e31795f6dd7231.FileName;
+                    txtOutput.Text = saveFileDialog.FileName;
                     cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
                 }
             }
@@ -379,7 +379,7 @@ namespace MBOXConverterWizard
 			{
 				c9350ec008c102344b3fcb668b5b3bd5f = 0;
 				cc496d1868bffb59fa3083dab21cc879d.SelectedIndex = 0;
-				ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+				cmbTarget.SelectedIndex = 0;
 				ce169df2484c3de3009d17bb9eedcb2ae = 0;
 				c3169bb2cc2188e3af6dcf4738f3596a6.SelectedIndex = 0;
 				c9350ec008c102344b3fcb668b5b3bd5f = 0;
@@ -389,73 +389,73 @@ namespace MBOXConverterWizard
                 this.c3169bb2cc2188e3af6dcf4738f3596a6.Visible = false;
                 this.c1f5886fb5cf2093de7e07c5eeb16eeed.Enabled = false;
                 this.c3169bb2cc2188e3af6dcf4738f3596a6.Enabled = false;
-				cae3bef7595d55e52585a984b8bbebf74.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-				c2d792b797fc5d40b67e31795f6dd7231.InitialDirectory = cae3bef7595d55e52585a984b8bbebf74.Text;
+				txtOutput.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				saveFileDialog.InitialDirectory = txtOutput.Text;
 				cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
 
 				strTime = DateTime.Now.ToString(StringTable.Get(2968));
 				fileName = StringTable.Get(15242) + strTime;
-				c2d792b797fc5d40b67e31795f6dd7231.FileName = fileName;
+				saveFileDialog.FileName = fileName;
 				// The default output path is desktop plus a timestamped name. The same text is
 				// appended again in the catch blocks below only if selecting index 0 throws.
-				cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
+				txtOutput.Text = txtOutput.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
 				ce955d3233f25a29a750264eb27f6c93f.Text = StringTable.Get(8389);
                 ce955d3233f25a29a750264eb27f6c93f.Visible = false;
 				// When this box is checked, only three targets are listed; otherwise the full list
 				// of 25 entries is built.
 				if (cfcf691b5adf024a7c8626cb338975592.Checked)
 				{
-					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
-					int num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10096)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22745)));
-					num = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22756)));
+					this.cmbTarget.Items.Clear();
+					int num = cmbTarget.Items.Add((StringTable.Get(10096)));
+					cmbTarget.Items.Add((StringTable.Get(22745)));
+					num = cmbTarget.Items.Add((StringTable.Get(22756)));
                     try
                     {
-                        ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+                        cmbTarget.SelectedIndex = 0;
                     }
                     catch (Exception ex)
                     {
-                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
+                        txtOutput.Text = txtOutput.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
                     }
 				}
 				else
 				{
-					this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.Clear();
-					int index = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10096)));
-					int index2 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10103)));
-					int index3 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10110)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10117)));
-					int index4 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10126)));
-					int index5 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10133)));
-					int index6 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10142)));
-					int index7 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10151)));
-					int index8 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10158)));
-					int index9 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10165)));
-					int index10 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10172)));
-					int index11 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10179)));
-					ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(22745)));
-					int index12 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10225)));
-					int index13 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10232)));
-					int index14 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10243)));
-					int index15 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10254)));
-					int index16 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10277)));
-					int index17 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10284)));
-					int index18 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10307)));
-					int index19 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10320)));
-					int index20 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10335)));
-					int index21 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10358)));
-                    int index22 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10417)));
-                    int index23 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10438)));
-                    int index24 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10469)));
-                    int index25 = ceedebcf577d6084ecdd544dbba2fe2cd.Items.Add((StringTable.Get(10484)))
+					this.cmbTarget.Items.Clear();
+					int index = cmbTarget.Items.Add((StringTable.Get(10096)));
+					int index2 = cmbTarget.Items.Add((StringTable.Get(10103)));
+					int index3 = cmbTarget.Items.Add((StringTable.Get(10110)));
+					cmbTarget.Items.Add((StringTable.Get(10117)));
+					int index4 = cmbTarget.Items.Add((StringTable.Get(10126)));
+					int index5 = cmbTarget.Items.Add((StringTable.Get(10133)));
+					int index6 = cmbTarget.Items.Add((StringTable.Get(10142)));
+					int index7 = cmbTarget.Items.Add((StringTable.Get(10151)));
+					int index8 = cmbTarget.Items.Add((StringTable.Get(10158)));
+					int index9 = cmbTarget.Items.Add((StringTable.Get(10165)));
+					int index10 = cmbTarget.Items.Add((StringTable.Get(10172)));
+					int index11 = cmbTarget.Items.Add((StringTable.Get(10179)));
+					cmbTarget.Items.Add((StringTable.Get(22745)));
+					int index12 = cmbTarget.Items.Add((StringTable.Get(10225)));
+					int index13 = cmbTarget.Items.Add((StringTable.Get(10232)));
+					int index14 = cmbTarget.Items.Add((StringTable.Get(10243)));
+					int index15 = cmbTarget.Items.Add((StringTable.Get(10254)));
+					int index16 = cmbTarget.Items.Add((StringTable.Get(10277)));
+					int index17 = cmbTarget.Items.Add((StringTable.Get(10284)));
+					int index18 = cmbTarget.Items.Add((StringTable.Get(10307)));
+					int index19 = cmbTarget.Items.Add((StringTable.Get(10320)));
+					int index20 = cmbTarget.Items.Add((StringTable.Get(10335)));
+					int index21 = cmbTarget.Items.Add((StringTable.Get(10358)));
+                    int index22 = cmbTarget.Items.Add((StringTable.Get(10417)));
+                    int index23 = cmbTarget.Items.Add((StringTable.Get(10438)));
+                    int index24 = cmbTarget.Items.Add((StringTable.Get(10469)));
+                    int index25 = cmbTarget.Items.Add((StringTable.Get(10484)))
                     ;
                     try
                     {
-                        ceedebcf577d6084ecdd544dbba2fe2cd.SelectedIndex = 0;
+                        cmbTarget.SelectedIndex = 0;
                     }
                     catch (Exception exz)
                     {
-                        cae3bef7595d55e52585a984b8bbebf74.Text = cae3bef7595d55e52585a984b8bbebf74.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
+                        txtOutput.Text = txtOutput.Text + StringTable.Get(3039) + fileName + StringTable.Get(15233);
                     }
                     // The removals depend on the order of the Add calls above, because RemoveAt
                     // shifts later items down. Four removals at 23 drop entries 23 to 26. Ten
@@ -463,23 +463,23 @@ namespace MBOXConverterWizard
                     // shifts which targets disappear.
                     if (c8e4cb9a53b32b7e174d48678894c94e8 && !cc1acfed1ec434ce73997c17dffafac35)
                     {
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(23);
+                        this.cmbTarget.Items.RemoveAt(23);
+                        this.cmbTarget.Items.RemoveAt(23);
+                        this.cmbTarget.Items.RemoveAt(23);
+                        this.cmbTarget.Items.RemoveAt(23);
                     }
                     else if (!c8e4cb9a53b32b7e174d48678894c94e8)
                     {
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
-                        this.ceedebcf577d6084ecdd544dbba2fe2cd.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
+                        this.cmbTarget.Items.RemoveAt(17);
                     }
                 }
 

@@ -36,7 +36,7 @@ namespace MBOXConverterWizard.Tests
 
         private ComboBox Targets
         {
-            get { return (ComboBox)window["ceedebcf577d6084ecdd544dbba2fe2cd"]; }
+            get { return (ComboBox)window["cmbTarget"]; }
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace MBOXConverterWizard.Tests
         {
             Assert.Equal(17, Targets.Items.Count);
             Assert.Equal(0, window["ce169df2484c3de3009d17bb9eedcb2ae"]);
-            Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "[3039][15242]", ((TextBox)window["cae3bef7595d55e52585a984b8bbebf74"]).Text);
+            Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "[3039][15242]", ((TextBox)window["txtOutput"]).Text);
 
             window["c8e4cb9a53b32b7e174d48678894c94e8"] = true;
             Targets.SelectedIndex = 5;
@@ -63,11 +63,11 @@ namespace MBOXConverterWizard.Tests
         private void Account(int target, string folder)
         {
             window["ce169df2484c3de3009d17bb9eedcb2ae"] = target;
-            window.Type("c4a35379c29e8eb1c172774a1ffbc3dc8", ImapServer.User);
-            window.Type("ce9f59a69a6cf867def69975069ea7542", ImapServer.Password);
-            window.Type("ce279a17c0192c3153a3446ade1ec39d7", ImapServer.Host);
-            window.Type("c4e880ebad99e38ad7231587cac514179", ImapServer.Port.ToString());
-            window.Type("cae3bef7595d55e52585a984b8bbebf74", folder);
+            window.Type("txtLogin", ImapServer.User);
+            window.Type("txtPassword", ImapServer.Password);
+            window.Type("txtHost", ImapServer.Host);
+            window.Type("txtPort", ImapServer.Port.ToString());
+            window.Type("txtOutput", folder);
         }
 
         [Fact]
@@ -83,7 +83,7 @@ namespace MBOXConverterWizard.Tests
         public void UploadWithOwnSettingsGoesIntoAnExistingFolder()
         {
             Account(14, "[22721]");
-            ((CheckBox)window["ca149301c31e8a673c9cbcc48c2184829"]).Checked = true;
+            ((CheckBox)window["chkOwnImapSettings"]).Checked = true;
             window.Convert();
             Assert.Equal(Subjects, ImapServer.Subjects("[22721]"));
             Assert.Equal(14, window["ce169df2484c3de3009d17bb9eedcb2ae"]);
@@ -95,7 +95,7 @@ namespace MBOXConverterWizard.Tests
             string folder = Path.Combine(dir, "folder");
             Directory.CreateDirectory(folder);
             window["cb798f69475db0a23265d2e26409c56b4"] = "[3001]";
-            window.Type("cae3bef7595d55e52585a984b8bbebf74", folder);
+            window.Type("txtOutput", folder);
             window.Convert();
             Assert.Equal(new[] { "1.eml", "2.eml", "3.eml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
             string second = File.ReadAllText(Path.Combine(folder, "2.eml"));
@@ -112,7 +112,7 @@ namespace MBOXConverterWizard.Tests
             string file = Path.Combine(dir, "out.mbox");
             window["ce169df2484c3de3009d17bb9eedcb2ae"] = 0;
             window["cb798f69475db0a23265d2e26409c56b4"] = "[3094]";
-            window.Type("cae3bef7595d55e52585a984b8bbebf74", file);
+            window.Type("txtOutput", file);
             window.Convert();
             string[] lines = File.ReadAllLines(file);
             Assert.Equal(3, lines.Count(line => line.StartsWith("From ")));
@@ -126,7 +126,7 @@ namespace MBOXConverterWizard.Tests
             string folder = Path.Combine(dir, "folder");
             Directory.CreateDirectory(folder);
             window["cb798f69475db0a23265d2e26409c56b4"] = "[3001]";
-            window.Type("cae3bef7595d55e52585a984b8bbebf74", folder);
+            window.Type("txtOutput", folder);
             window.ConvertButton.PerformClick();
             Assert.Equal("[2857]", window.ConvertButton.Text);
             window.ConvertButton.PerformClick();

@@ -45,7 +45,7 @@ namespace MBOXConverterWizard.Tests
 
         public Button ConvertButton
         {
-            get { return (Button)this["c6c848825a3cf04c5feef6e966d2ccfa6"]; }
+            get { return (Button)this["btnConvert"]; }
         }
 
         public bool Running
