@@ -122,7 +122,7 @@ namespace MBOXConverterWizard
                 this.lblOutput, this.txtOutput, this.btnBrowse,
                 this.btnConvert, this.lblStatus });
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Text = cd8f970239dee04c8ee933fe31d213324;
+            this.Text = caption;
             this.ResumeLayout(false);
         }
     }

@@ -18,7 +18,7 @@ namespace MBOXConverterWizard
         /// <summary>
         /// Validates the account fields, resolves the IMAP host and port for the chosen target, and
         /// makes sure the destination folder exists before starting the conversion thread. Every
-        /// early exit runs c9720cb7bba6a20208da8bdd2b9b27951 so the UI is not left mid-operation.
+        /// early exit runs ResetControls so the UI is not left mid-operation.
         /// </summary>
         public void GmailOption()
 		{
@@ -32,25 +32,25 @@ namespace MBOXConverterWizard
                     string toFolder = txtOutput.Text;
                     try
                     {
-                        c34ac87fd810e1f1fa3d634c27cb13e8b(-1);
-                        string additonalpath = "";
+                        ShowProgress(-1);
+                        string loginSuffix = "";
                         // Targets 14, 25 and 15 use a fixed host on port 993 and a suffix appended
                         // to the login name; target 26 takes host and port from the user. Any
                         // other target leaves host, port and suffix unchanged and the suffix
                         // empty.
-                        if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                        if (selectedTarget == 14 || selectedTarget == 25)
                         {
-                            additonalpath = StringTable.Get(21006);
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = StringTable.Get(21027);
-                            c99f7f39aa40313da666bdb3679339e05 = 993;
+                            loginSuffix = StringTable.Get(21006);
+                            imapHost = StringTable.Get(21027);
+                            imapPort = 993;
                         }
-                        else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                        else if (selectedTarget == 15)
                         {
-                            additonalpath = StringTable.Get(21056);
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = StringTable.Get(21077);
-                            c99f7f39aa40313da666bdb3679339e05 = 993;
+                            loginSuffix = StringTable.Get(21056);
+                            imapHost = StringTable.Get(21077);
+                            imapPort = 993;
                         }
-                        else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                        else if (selectedTarget == 26)
                         {
                             // Host and port are checked here rather than in the outer test because
                             // only target 26 needs them; the first empty one decides which warning
@@ -63,28 +63,28 @@ namespace MBOXConverterWizard
                                 else
                                     msg = StringTable.Get(21173);
                                 btns = MessageBoxButtons.OK;
-                                DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
-                                c9720cb7bba6a20208da8bdd2b9b27951();
+                                DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                                ResetControls();
                                 return;
                             }
-                            additonalpath = "";
-                            cd0e7272ee1819e2aa7f0f35c0daecb8b = txtHost.Text;
+                            loginSuffix = "";
+                            imapHost = txtHost.Text;
                             // A port that does not parse leaves the out variable at 0, and the
                             // connection attempt below then fails into the retry path.
-                            int.TryParse(txtPort.Text, out c99f7f39aa40313da666bdb3679339e05);
+                            int.TryParse(txtPort.Text, out imapPort);
                         }
-                        c23827b40e498dbe50bc7dfd39e4987c5 = txtLogin.Text;
-                        c440012e75acf9d40d31149718a529d11 = txtPassword.Text;
-                        string strFrom = c23827b40e498dbe50bc7dfd39e4987c5;
+                        imapLogin = txtLogin.Text;
+                        imapPassword = txtPassword.Text;
+                        string login = imapLogin;
                         // The suffix is appended only when the login does not already contain it,
                         // so a full address typed by the user is not doubled. With an empty suffix
                         // Contains is always true and the login is used as typed.
-                        if (c23827b40e498dbe50bc7dfd39e4987c5.ToLower().Trim().Contains(additonalpath))
-                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, strFrom, c440012e75acf9d40d31149718a529d11);
+                        if (imapLogin.ToLower().Trim().Contains(loginSuffix))
+                            client = new Aspose.Email.Clients.Imap.ImapClient(imapHost, imapPort, login, imapPassword);
                         else
                         {
-                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, strFrom + additonalpath, c440012e75acf9d40d31149718a529d11);
-                            strFrom += additonalpath;
+                            client = new Aspose.Email.Clients.Imap.ImapClient(imapHost, imapPort, login + loginSuffix, imapPassword);
+                            login += loginSuffix;
                         }
                         // The first attempt waits 40 seconds; the retry below uses 30.
                         client.Timeout = 40000;
@@ -101,15 +101,15 @@ namespace MBOXConverterWizard
                             {
                                 toFolder = StringTable.Get(22732) + toFolder;
                                 client.CreateFolder(toFolder);
-                                c488b9b962ff5449a5a79890930becc27(toFolder);
-                                c7b43015fc6b21a3941069f38d91a6449 = true;
+                                SetOutputFolder(toFolder);
+                                folderPrefixed = true;
                             }
                         }
                         client.Dispose();
                         // The stored login is replaced with the suffixed form only after the
                         // folder step succeeds, so the retry path still sees the name as the user
                         // typed it.
-                        c23827b40e498dbe50bc7dfd39e4987c5 = strFrom;
+                        imapLogin = login;
                     }
                     catch
                     {
@@ -120,7 +120,7 @@ namespace MBOXConverterWizard
                         try
                         {
                             client.Dispose();
-                            client = new Aspose.Email.Clients.Imap.ImapClient(cd0e7272ee1819e2aa7f0f35c0daecb8b, c99f7f39aa40313da666bdb3679339e05, c23827b40e498dbe50bc7dfd39e4987c5, c440012e75acf9d40d31149718a529d11);
+                            client = new Aspose.Email.Clients.Imap.ImapClient(imapHost, imapPort, imapLogin, imapPassword);
                             client.Timeout = 30000;
                             Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(StringTable.Get(22721));
                             if (!client.ExistFolder(toFolder))
@@ -133,8 +133,8 @@ namespace MBOXConverterWizard
                                 {
                                     toFolder = StringTable.Get(22732) + toFolder;
                                     client.CreateFolder(toFolder);
-                                    c488b9b962ff5449a5a79890930becc27(toFolder);
-                                    c7b43015fc6b21a3941069f38d91a6449 = true;
+                                    SetOutputFolder(toFolder);
+                                    folderPrefixed = true;
                                 }
                             }
                             client.Dispose();
@@ -147,21 +147,21 @@ namespace MBOXConverterWizard
                             if (client != null)
                                 client.Dispose();
                             btns = MessageBoxButtons.OK;
-                            if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                            if (selectedTarget == 14 || selectedTarget == 25)
                             {
-                                MessageBox.Show(StringTable.Get(21238), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                MessageBox.Show(StringTable.Get(21238), caption, btns, MessageBoxIcon.Warning);
                                 Process.Start(new ProcessStartInfo(StringTable.Get(21678)));
                             }
-                            else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                            else if (selectedTarget == 15)
                             {
-                                MessageBox.Show(StringTable.Get(21814), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                MessageBox.Show(StringTable.Get(21814), caption, btns, MessageBoxIcon.Warning);
                                 Process p = Process.Start(StringTable.Get(22320));
                             }
-                            else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                            else if (selectedTarget == 26)
                             {
-                                DialogResult result = MessageBox.Show(StringTable.Get(22435), cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
+                                DialogResult result = MessageBox.Show(StringTable.Get(22435), caption, btns, MessageBoxIcon.Warning);
                             }
-                            c9720cb7bba6a20208da8bdd2b9b27951();
+                            ResetControls();
                             return;
                         }
                     }
@@ -174,25 +174,25 @@ namespace MBOXConverterWizard
                     // Either the login or the password is blank. For a target outside 14, 15, 25
                     // and 26 the message stays empty.
                     msg = "";
-                    if (ce169df2484c3de3009d17bb9eedcb2ae == 14)
+                    if (selectedTarget == 14)
                         msg = StringTable.Get(20480);
-                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 25)
+                    else if (selectedTarget == 25)
                         msg = StringTable.Get(20575);
-                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 15)
+                    else if (selectedTarget == 15)
                         msg = StringTable.Get(20674);
-                    else if (ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                    else if (selectedTarget == 26)
                         msg = StringTable.Get(20769);
                     btns = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
-                    c9720cb7bba6a20208da8bdd2b9b27951();
+                    DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                    ResetControls();
                 }
             }
             catch (Exception ex)
             {
                 msg = StringTable.Get(20095);
                 btns = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(msg, cd8f970239dee04c8ee933fe31d213324, btns, MessageBoxIcon.Warning);
-                c9720cb7bba6a20208da8bdd2b9b27951();
+                DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                ResetControls();
             }
 
         }
@@ -211,8 +211,8 @@ namespace MBOXConverterWizard
                     // The null check below is always true after new; the controls are disabled
                     // before Start so the user cannot change account fields while the worker reads
                     // them.
-                    c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
-                    if (c865f424536e7be813564de67e7723c43 != null)
+                    conversionThread = new Thread(new ThreadStart(ConvertMailbox));
+                    if (conversionThread != null)
                     {
                         btnConvert.Text = StringTable.Get(2857);
                         btnBrowse.Enabled = false;
@@ -221,17 +221,17 @@ namespace MBOXConverterWizard
                         txtHost.Enabled = false;
                         txtPort.Enabled = false;
                     }
-                    c865f424536e7be813564de67e7723c43.Start();
+                    conversionThread.Start();
                 }
                 else
                 {
-                    MainWindow.cc234f154dde8d537c88b3b2fcacea127 callback = new MainWindow.cc234f154dde8d537c88b3b2fcacea127(StartWorkerThread);
+                    MainWindow.UiCallback callback = new MainWindow.UiCallback(StartWorkerThread);
                     this.Invoke(callback, new object[0]);
                 }
             }
             catch
             {
-                c9720cb7bba6a20208da8bdd2b9b27951();
+                ResetControls();
             }
         }
 
@@ -247,8 +247,8 @@ namespace MBOXConverterWizard
                 if (!lblStatus.InvokeRequired)
                 {
                     btnConvert.Enabled = true;
-                    c865f424536e7be813564de67e7723c43 = new Thread(new ThreadStart(cb2379185c529c075608273dbfcd4cfeb));
-                    if (c865f424536e7be813564de67e7723c43 != null)
+                    conversionThread = new Thread(new ThreadStart(ConvertMailbox));
+                    if (conversionThread != null)
                     {
                         btnConvert.Text = StringTable.Get(2857);
                         btnBrowse.Enabled = false;
@@ -257,11 +257,11 @@ namespace MBOXConverterWizard
                         txtHost.Enabled = false;
                         txtPort.Enabled = false;
                     }
-                    c865f424536e7be813564de67e7723c43.Start();
+                    conversionThread.Start();
                 }
                 else
                 {
-                    MainWindow.c341299fa06c0e3cf2247d26b4cac9765 callback = new MainWindow.c341299fa06c0e3cf2247d26b4cac9765(StartConversionThread);
+                    MainWindow.ConversionCallback callback = new MainWindow.ConversionCallback(StartConversionThread);
                     // Invoke blocks until the UI thread has started the conversion thread, so
                     // GmailOption returns only after that.
                     object result = this.Invoke(callback, new object[0]);
@@ -269,7 +269,7 @@ namespace MBOXConverterWizard
             }
             catch
             {
-                c9720cb7bba6a20208da8bdd2b9b27951();
+                ResetControls();
             }
         }
 
@@ -282,19 +282,19 @@ namespace MBOXConverterWizard
         {
             try
             {
-                if (ce169df2484c3de3009d17bb9eedcb2ae == 14 || ce169df2484c3de3009d17bb9eedcb2ae == 15 ||
-                    ce169df2484c3de3009d17bb9eedcb2ae == 25 || ce169df2484c3de3009d17bb9eedcb2ae == 26)
+                if (selectedTarget == 14 || selectedTarget == 15 ||
+                    selectedTarget == 25 || selectedTarget == 26)
                 {
                     if (!chkOwnImapSettings.Checked)
                         GmailOption();
                     else
                         IMAPOption();
                 }
-                else if (ce169df2484c3de3009d17bb9eedcb2ae == 16 || ce169df2484c3de3009d17bb9eedcb2ae == 23)
+                else if (selectedTarget == 16 || selectedTarget == 23)
                 {
                     Office365Option();
                 }
-                else if (ce169df2484c3de3009d17bb9eedcb2ae == 24)
+                else if (selectedTarget == 24)
                 {
                     ExchangeServerOption();
                 }
@@ -312,7 +312,7 @@ namespace MBOXConverterWizard
             string strTime;
             string path;
             string fileName;
-            if (ce169df2484c3de3009d17bb9eedcb2ae != 0 && ce169df2484c3de3009d17bb9eedcb2ae != 18)
+            if (selectedTarget != 0 && selectedTarget != 18)
             {
                 if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -322,22 +322,22 @@ namespace MBOXConverterWizard
                     // instead of mixing with earlier output.
                     path += string.Concat(StringTable.Get(16332), strTime);
                     // Target 21 uses the selected folder itself, with no timestamped subfolder,
-                    // and records it in c2f6bc42f133542b8bcbd08304b63c2f0.
-                    if (ce169df2484c3de3009d17bb9eedcb2ae != 21)
+                    // and records it in selectedFolder.
+                    if (selectedTarget != 21)
                     {
                         DirectoryInfo dir = Directory.CreateDirectory(path);
                         txtOutput.Text = path;
-                        cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3001);
+                        outputKind = StringTable.Get(3001);
                     }
                     else
                     {
                         path = folderBrowserDialog.SelectedPath;
                         txtOutput.Text = path;
-                        c2f6bc42f133542b8bcbd08304b63c2f0 = path;
+                        selectedFolder = path;
                     }
                 }
             }
-            else if (ce169df2484c3de3009d17bb9eedcb2ae == 0)
+            else if (selectedTarget == 0)
             {
                 strTime = DateTime.Now.ToString(StringTable.Get(2968));
                 fileName = StringTable.Get(15242) + strTime;
@@ -345,13 +345,13 @@ namespace MBOXConverterWizard
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     txtOutput.Text = saveFileDialog.FileName;
-                    cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
+                    outputKind = StringTable.Get(3094);
                     // The default name is restored after the dialog so that opening it again
                     // offers a fresh name, not the previous choice.
                     saveFileDialog.FileName = fileName;
                 }
             }
-            else if (ce169df2484c3de3009d17bb9eedcb2ae == 18)
+            else if (selectedTarget == 18)
             {
                 // Target 18 uses its own timestamp format and file filter. The filter is left set
                 // on the shared dialog afterwards, so a later target-0 browse reuses it.
@@ -362,7 +362,7 @@ namespace MBOXConverterWizard
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     txtOutput.Text = saveFileDialog.FileName;
-                    cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
+                    outputKind = StringTable.Get(3094);
                 }
             }
         }
@@ -380,7 +380,7 @@ namespace MBOXConverterWizard
 				c9350ec008c102344b3fcb668b5b3bd5f = 0;
 				cc496d1868bffb59fa3083dab21cc879d.SelectedIndex = 0;
 				cmbTarget.SelectedIndex = 0;
-				ce169df2484c3de3009d17bb9eedcb2ae = 0;
+				selectedTarget = 0;
 				c3169bb2cc2188e3af6dcf4738f3596a6.SelectedIndex = 0;
 				c9350ec008c102344b3fcb668b5b3bd5f = 0;
 				c3faba7d23c2c0f96520a78f5fc5b908c.SelectedIndex = 0;
@@ -391,7 +391,7 @@ namespace MBOXConverterWizard
                 this.c3169bb2cc2188e3af6dcf4738f3596a6.Enabled = false;
 				txtOutput.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				saveFileDialog.InitialDirectory = txtOutput.Text;
-				cb798f69475db0a23265d2e26409c56b4 = StringTable.Get(3094);
+				outputKind = StringTable.Get(3094);
 
 				strTime = DateTime.Now.ToString(StringTable.Get(2968));
 				fileName = StringTable.Get(15242) + strTime;

@@ -43,14 +43,14 @@ namespace MBOXConverterWizard.Tests
         public void SelectMailboxBuildsTheTargetListOfTheEdition()
         {
             Assert.Equal(17, Targets.Items.Count);
-            Assert.Equal(0, window["ce169df2484c3de3009d17bb9eedcb2ae"]);
+            Assert.Equal(0, window["selectedTarget"]);
             Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "[3039][15242]", ((TextBox)window["txtOutput"]).Text);
 
             window["c8e4cb9a53b32b7e174d48678894c94e8"] = true;
             Targets.SelectedIndex = 5;
             window.Call("SelectMailbox");
             Assert.Equal(23, Targets.Items.Count);
-            Assert.Equal(0, window["ce169df2484c3de3009d17bb9eedcb2ae"]);
+            Assert.Equal(0, window["selectedTarget"]);
 
             window["cc1acfed1ec434ce73997c17dffafac35"] = true;
             window.Call("SelectMailbox");
@@ -62,7 +62,7 @@ namespace MBOXConverterWizard.Tests
 
         private void Account(int target, string folder)
         {
-            window["ce169df2484c3de3009d17bb9eedcb2ae"] = target;
+            window["selectedTarget"] = target;
             window.Type("txtLogin", ImapServer.User);
             window.Type("txtPassword", ImapServer.Password);
             window.Type("txtHost", ImapServer.Host);
@@ -86,7 +86,7 @@ namespace MBOXConverterWizard.Tests
             ((CheckBox)window["chkOwnImapSettings"]).Checked = true;
             window.Convert();
             Assert.Equal(Subjects, ImapServer.Subjects("[22721]"));
-            Assert.Equal(14, window["ce169df2484c3de3009d17bb9eedcb2ae"]);
+            Assert.Equal(14, window["selectedTarget"]);
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace MBOXConverterWizard.Tests
         {
             string folder = Path.Combine(dir, "folder");
             Directory.CreateDirectory(folder);
-            window["cb798f69475db0a23265d2e26409c56b4"] = "[3001]";
+            window["outputKind"] = "[3001]";
             window.Type("txtOutput", folder);
             window.Convert();
             Assert.Equal(new[] { "1.eml", "2.eml", "3.eml" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
@@ -104,14 +104,14 @@ namespace MBOXConverterWizard.Tests
 
             string target21 = Path.Combine(dir, "target21");
             Directory.CreateDirectory(target21);
-            window["ce169df2484c3de3009d17bb9eedcb2ae"] = 21;
-            window["c2f6bc42f133542b8bcbd08304b63c2f0"] = target21;
+            window["selectedTarget"] = 21;
+            window["selectedFolder"] = target21;
             window.Convert();
             Assert.Equal(3, Directory.GetFiles(target21, "*.eml").Length);
 
             string file = Path.Combine(dir, "out.mbox");
-            window["ce169df2484c3de3009d17bb9eedcb2ae"] = 0;
-            window["cb798f69475db0a23265d2e26409c56b4"] = "[3094]";
+            window["selectedTarget"] = 0;
+            window["outputKind"] = "[3094]";
             window.Type("txtOutput", file);
             window.Convert();
             string[] lines = File.ReadAllLines(file);
@@ -125,7 +125,7 @@ namespace MBOXConverterWizard.Tests
             File.WriteAllText((string)window["mailboxPath"], string.Concat(Enumerable.Repeat(Mailbox + "\n", 3000)));
             string folder = Path.Combine(dir, "folder");
             Directory.CreateDirectory(folder);
-            window["cb798f69475db0a23265d2e26409c56b4"] = "[3001]";
+            window["outputKind"] = "[3001]";
             window.Type("txtOutput", folder);
             window.ConvertButton.PerformClick();
             Assert.Equal("[2857]", window.ConvertButton.Text);

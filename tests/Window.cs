@@ -52,7 +52,7 @@ namespace MBOXConverterWizard.Tests
         {
             get
             {
-                Thread thread = (Thread)this["c865f424536e7be813564de67e7723c43"];
+                Thread thread = (Thread)this["conversionThread"];
                 return ((System.ComponentModel.BackgroundWorker)this["backgroundWorker"]).IsBusy || (thread != null && thread.IsAlive);
             }
         }
