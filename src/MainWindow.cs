@@ -63,7 +63,7 @@ namespace MBOXConverterWizard
                                 else
                                     msg = StringTable.Get(21173);
                                 btns = MessageBoxButtons.OK;
-                                DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                                MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
                                 ResetControls();
                                 return;
                             }
@@ -90,7 +90,7 @@ namespace MBOXConverterWizard
                         client.Timeout = 40000;
                         // The folder lookup serves as the login check: if credentials or host are
                         // wrong it throws here, before any folder is created.
-                        Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(StringTable.Get(22721));
+                        client.GetFolderInfo(StringTable.Get(22721));
                         if (!client.ExistFolder(toFolder))
                         {
                             try
@@ -122,7 +122,7 @@ namespace MBOXConverterWizard
                             client.Dispose();
                             client = new Aspose.Email.Clients.Imap.ImapClient(imapHost, imapPort, imapLogin, imapPassword);
                             client.Timeout = 30000;
-                            Aspose.Email.Clients.Imap.ImapFolderInfo fol = client.GetFolderInfo(StringTable.Get(22721));
+                            client.GetFolderInfo(StringTable.Get(22721));
                             if (!client.ExistFolder(toFolder))
                             {
                                 try
@@ -155,11 +155,11 @@ namespace MBOXConverterWizard
                             else if (selectedTarget == 15)
                             {
                                 MessageBox.Show(StringTable.Get(21814), caption, btns, MessageBoxIcon.Warning);
-                                Process p = Process.Start(StringTable.Get(22320));
+                                Process.Start(StringTable.Get(22320));
                             }
                             else if (selectedTarget == 26)
                             {
-                                DialogResult result = MessageBox.Show(StringTable.Get(22435), caption, btns, MessageBoxIcon.Warning);
+                                MessageBox.Show(StringTable.Get(22435), caption, btns, MessageBoxIcon.Warning);
                             }
                             ResetControls();
                             return;
@@ -183,7 +183,7 @@ namespace MBOXConverterWizard
                     else if (selectedTarget == 26)
                         msg = StringTable.Get(20769);
                     btns = MessageBoxButtons.OK;
-                    DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                    MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
                     ResetControls();
                 }
             }
@@ -191,7 +191,7 @@ namespace MBOXConverterWizard
             {
                 msg = StringTable.Get(20095);
                 btns = MessageBoxButtons.OK;
-                DialogResult result = MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
+                MessageBox.Show(msg, caption, btns, MessageBoxIcon.Warning);
                 ResetControls();
             }
 
@@ -264,7 +264,7 @@ namespace MBOXConverterWizard
                     MainWindow.ConversionCallback callback = new MainWindow.ConversionCallback(StartConversionThread);
                     // Invoke blocks until the UI thread has started the conversion thread, so
                     // GmailOption returns only after that.
-                    object result = this.Invoke(callback, new object[0]);
+                    this.Invoke(callback, new object[0]);
                 }
             }
             catch
@@ -325,7 +325,7 @@ namespace MBOXConverterWizard
                     // and records it in selectedFolder.
                     if (selectedTarget != 21)
                     {
-                        DirectoryInfo dir = Directory.CreateDirectory(path);
+                        Directory.CreateDirectory(path);
                         txtOutput.Text = path;
                         outputKind = StringTable.Get(3001);
                     }
@@ -402,13 +402,13 @@ namespace MBOXConverterWizard
 				ce955d3233f25a29a750264eb27f6c93f.Text = StringTable.Get(8389);
                 ce955d3233f25a29a750264eb27f6c93f.Visible = false;
 				// When this box is checked, only three targets are listed; otherwise the full list
-				// of 25 entries is built.
+				// of 27 entries is built.
 				if (cfcf691b5adf024a7c8626cb338975592.Checked)
 				{
 					this.cmbTarget.Items.Clear();
-					int num = cmbTarget.Items.Add((StringTable.Get(10096)));
-					cmbTarget.Items.Add((StringTable.Get(22745)));
-					num = cmbTarget.Items.Add((StringTable.Get(22756)));
+					cmbTarget.Items.Add(StringTable.Get(10096));
+					cmbTarget.Items.Add(StringTable.Get(22745));
+					cmbTarget.Items.Add(StringTable.Get(22756));
                     try
                     {
                         cmbTarget.SelectedIndex = 0;
@@ -421,34 +421,33 @@ namespace MBOXConverterWizard
 				else
 				{
 					this.cmbTarget.Items.Clear();
-					int index = cmbTarget.Items.Add((StringTable.Get(10096)));
-					int index2 = cmbTarget.Items.Add((StringTable.Get(10103)));
-					int index3 = cmbTarget.Items.Add((StringTable.Get(10110)));
-					cmbTarget.Items.Add((StringTable.Get(10117)));
-					int index4 = cmbTarget.Items.Add((StringTable.Get(10126)));
-					int index5 = cmbTarget.Items.Add((StringTable.Get(10133)));
-					int index6 = cmbTarget.Items.Add((StringTable.Get(10142)));
-					int index7 = cmbTarget.Items.Add((StringTable.Get(10151)));
-					int index8 = cmbTarget.Items.Add((StringTable.Get(10158)));
-					int index9 = cmbTarget.Items.Add((StringTable.Get(10165)));
-					int index10 = cmbTarget.Items.Add((StringTable.Get(10172)));
-					int index11 = cmbTarget.Items.Add((StringTable.Get(10179)));
-					cmbTarget.Items.Add((StringTable.Get(22745)));
-					int index12 = cmbTarget.Items.Add((StringTable.Get(10225)));
-					int index13 = cmbTarget.Items.Add((StringTable.Get(10232)));
-					int index14 = cmbTarget.Items.Add((StringTable.Get(10243)));
-					int index15 = cmbTarget.Items.Add((StringTable.Get(10254)));
-					int index16 = cmbTarget.Items.Add((StringTable.Get(10277)));
-					int index17 = cmbTarget.Items.Add((StringTable.Get(10284)));
-					int index18 = cmbTarget.Items.Add((StringTable.Get(10307)));
-					int index19 = cmbTarget.Items.Add((StringTable.Get(10320)));
-					int index20 = cmbTarget.Items.Add((StringTable.Get(10335)));
-					int index21 = cmbTarget.Items.Add((StringTable.Get(10358)));
-                    int index22 = cmbTarget.Items.Add((StringTable.Get(10417)));
-                    int index23 = cmbTarget.Items.Add((StringTable.Get(10438)));
-                    int index24 = cmbTarget.Items.Add((StringTable.Get(10469)));
-                    int index25 = cmbTarget.Items.Add((StringTable.Get(10484)))
-                    ;
+					cmbTarget.Items.Add(StringTable.Get(10096));
+					cmbTarget.Items.Add(StringTable.Get(10103));
+					cmbTarget.Items.Add(StringTable.Get(10110));
+					cmbTarget.Items.Add(StringTable.Get(10117));
+					cmbTarget.Items.Add(StringTable.Get(10126));
+					cmbTarget.Items.Add(StringTable.Get(10133));
+					cmbTarget.Items.Add(StringTable.Get(10142));
+					cmbTarget.Items.Add(StringTable.Get(10151));
+					cmbTarget.Items.Add(StringTable.Get(10158));
+					cmbTarget.Items.Add(StringTable.Get(10165));
+					cmbTarget.Items.Add(StringTable.Get(10172));
+					cmbTarget.Items.Add(StringTable.Get(10179));
+					cmbTarget.Items.Add(StringTable.Get(22745));
+					cmbTarget.Items.Add(StringTable.Get(10225));
+					cmbTarget.Items.Add(StringTable.Get(10232));
+					cmbTarget.Items.Add(StringTable.Get(10243));
+					cmbTarget.Items.Add(StringTable.Get(10254));
+					cmbTarget.Items.Add(StringTable.Get(10277));
+					cmbTarget.Items.Add(StringTable.Get(10284));
+					cmbTarget.Items.Add(StringTable.Get(10307));
+					cmbTarget.Items.Add(StringTable.Get(10320));
+					cmbTarget.Items.Add(StringTable.Get(10335));
+					cmbTarget.Items.Add(StringTable.Get(10358));
+                    cmbTarget.Items.Add(StringTable.Get(10417));
+                    cmbTarget.Items.Add(StringTable.Get(10438));
+                    cmbTarget.Items.Add(StringTable.Get(10469));
+                    cmbTarget.Items.Add(StringTable.Get(10484));
                     try
                     {
                         cmbTarget.SelectedIndex = 0;
